@@ -24,9 +24,9 @@ public class BasicMove : MonoBehaviour
             if (Input.GetKey("left shift") && Stamina.Stamina > 0)
             {
                 PlayerTransform.Translate(Vector2.right * Time.deltaTime * sprint);
-                // Each held direction drains stamina on its own. A diagonal sprint costs 0.02 per
-                // frame, and stamina can end slightly below zero.
-                Stamina.Stamina -= 0.01f;
+                // Each held direction drains stamina on its own. A diagonal sprint costs 1.2 per
+                // second, and stamina can end slightly below zero.
+                Stamina.Stamina -= 0.6f * Time.deltaTime;
             }
         }
         if (Input.GetKey("z")) {
@@ -34,7 +34,7 @@ public class BasicMove : MonoBehaviour
             if (Input.GetKey("left shift") && Stamina.Stamina > 0)
             {
                 PlayerTransform.Translate(Vector2.up * Time.deltaTime * sprint);
-                Stamina.Stamina -= 0.01f;
+                Stamina.Stamina -= 0.6f * Time.deltaTime;
             }
         }
         if (Input.GetKey("q")) {
@@ -42,7 +42,7 @@ public class BasicMove : MonoBehaviour
             if (Input.GetKey("left shift") && Stamina.Stamina > 0)
             {
                 PlayerTransform.Translate(Vector2.left * Time.deltaTime * sprint);
-                Stamina.Stamina -= 0.01f;
+                Stamina.Stamina -= 0.6f * Time.deltaTime;
             }
         }
         if (Input.GetKey("s")) {
@@ -50,15 +50,15 @@ public class BasicMove : MonoBehaviour
             if (Input.GetKey("left shift") && Stamina.Stamina > 0)
             {
                 PlayerTransform.Translate(Vector2.down * Time.deltaTime * sprint);
-                Stamina.Stamina -= 0.01f;
+                Stamina.Stamina -= 0.6f * Time.deltaTime;
             }
         }
 
         // Stamina refills whenever shift is up, even while standing still. It can overshoot 100 by
-        // up to 0.03.
+        // up to one frame's refill.
         if (Stamina.Stamina < 100 && !Input.GetKey("left shift"))
         {
-            Stamina.Stamina += 0.03f;
+            Stamina.Stamina += 1.8f * Time.deltaTime;
         }
 
         if (Stamina.Stamina > 95)

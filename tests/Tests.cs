@@ -65,6 +65,12 @@ public class Tests
 
         Program.Frame();
         Assert.Equal(0.03, bar.Stamina, 3);
+
+        Time.deltaTime = 1 / 30f;
+        Program.Frame();
+        Assert.Equal(0.09, bar.Stamina, 3);
+        Program.Frame("d", "left shift");
+        Assert.Equal(0.07, bar.Stamina, 3);
     }
 
     [Fact]
