@@ -27,10 +27,10 @@ public class PnjWord1 : MonoBehaviour
         text.text.text = "Hello There ! Whelcome in Kohmah, a peaceful village. I'm the mayor here";
         // A repeat click starts another coroutine beside any running one. Each of them hides the
         // box when it ends.
-        StartCoroutine(ExampleCoroutine());
+        StartCoroutine(DialogueCoroutine());
     }
 
-    IEnumerator ExampleCoroutine()
+    IEnumerator DialogueCoroutine()
     {
         // Timeline from the click: second line at 4 s, sword moved at 5 s, box hidden at 9 s.
         yield return new WaitForSeconds(4);
